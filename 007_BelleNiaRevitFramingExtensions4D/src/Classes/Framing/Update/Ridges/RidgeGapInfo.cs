@@ -1,0 +1,18 @@
+using BelleNia.Revit.FramingExtensions4D.Classes.DataClasses;
+using BelleNia.Revit.FramingExtensions4D.Classes.DataClasses.Profile;
+
+namespace BelleNia.Revit.FramingExtensions4D.Classes.Framing.Update.Ridges
+{
+    /// <summary>
+    /// Plain field holder; unset references stay null and the beam count stays zero.
+    /// </summary>
+    public class RidgeGapInfo
+    {
+        public Ridge Ridge;
+        public ProfileSegment SegmentOnLeft;
+        public ProfileSegment SegmentOnRight;
+        public int CountOfRidgeBeams;
+
+        public RidgeBlock RidgeBlock;
+    }
+}

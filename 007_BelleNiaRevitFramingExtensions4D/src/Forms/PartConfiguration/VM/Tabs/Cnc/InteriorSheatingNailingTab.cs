@@ -1,0 +1,31 @@
+using BelleNia.Revit.FramingExtensions4D.Classes.Utils;
+using BelleNia.CommonControls;
+using BelleNia.CommonControls.UI.TreeConfiguration.Interfaces;
+using BelleNia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+
+namespace BelleNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Interior sheathing nailing tab. Caption keys and their fallbacks come from the caller, so
+    /// one class can serve different labels.
+    /// </summary>
+    public class InteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        public InteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault)
+        {
+            TAG = "InteriorSheatingNailingTab";
+            // The default is used when the key has no localized entry.
+            DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+            BaseImagePath = "pack://application:,,,/BelleNia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+            // Shares its image with the exterior and CNC nailing tabs, so hovering shows no
+            // side-specific picture.
+            BaseImageName = "CNC_Nailing_Tab1";
+            // Kept after the image path and name are set, since it takes no arguments.
+            SetDefaultImages();
+        }
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}

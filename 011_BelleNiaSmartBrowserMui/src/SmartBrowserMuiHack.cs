@@ -1,0 +1,7 @@
+namespace BelleNia.SmartBrowser.Mui {
+  /// <summary>
+  /// Declares no members, so instances carry no state or behavior.
+  /// </summary>
+  public class SmartBrowserMuiHack {
+  }
+}
