@@ -74,9 +74,8 @@ namespace BelleNia.Utilities.ColorUtilities
                 temp1 = L + L - temp2;
                 double saturation = (temp2 - temp1) / temp2;
                 // Splits the hue into six 60-degree sectors. For example, H=0.25 gives 1.5, so
-                // sector 1 and fraction 0.5. H=1.0 gives sector 6, which matches no case and
-                // leaves grey.
-                H *= 6.0;
+                // sector 1 and fraction 0.5. H=1.0 wraps round to sector 0, the same hue as 0.
+                H = H * 6.0 % 6.0;
                 int sector = (int)H;
                 double fraction = H - sector;
                 double delta = temp2 * saturation * fraction;
