@@ -2,10 +2,7 @@ using BelleNia.CommonControls.UI.TreeConfiguration.Classes;
 using BelleNia.CutOpening.Mui;
 using BelleNia.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM;
 using BelleNia.CutOpening.Structural.MepOpenings.MepOpeningsConfig;
-using BelleNia.Revit.Extentions.Documents;
-using BelleNia.CommonControls.UI.ValidationRules;
 using System.Windows;
-using BelleNia.CutOpening.Config;
 
 namespace BelleNia.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 {

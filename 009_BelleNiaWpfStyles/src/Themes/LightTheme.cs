@@ -1,0 +1,4 @@
+namespace BelleNia.Wpf.Styles {
+    internal class LightTheme : IThemeResources {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BelleNia.Wpf.Styles {
+    public enum ThemeType {
+        Light,
+        Dark
+    }
+}
