@@ -2,6 +2,7 @@
 // A plain stand-in: only the members the suite calls, so that its code builds and runs here.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Autodesk.Revit.DB
 {
@@ -18,6 +19,22 @@ namespace Autodesk.Revit.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
+
+        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+        public static XYZ operator *(XYZ a, double factor) => new XYZ(a.X * factor, a.Y * factor, a.Z * factor);
+
+        /// <summary>
+        /// Equal within Revit's tolerance of 1e-9 on each coordinate.
+        /// </summary>
+        public bool IsAlmostEqualTo(XYZ other) => IsAlmostEqualTo(other, 1e-9);
+
+        public bool IsAlmostEqualTo(XYZ other, double tolerance) =>
+            Math.Abs(X - other.X) <= tolerance && Math.Abs(Y - other.Y) <= tolerance && Math.Abs(Z - other.Z) <= tolerance;
+
+        /// <summary>
+        /// Prints as Revit does: "(x, y, z)", each with nine decimals.
+        /// </summary>
+        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
     }
 
     public class Document { }
@@ -33,9 +50,39 @@ namespace Autodesk.Revit.DB
     public class Dimension : Element { }
     public class IndependentTag : Element { }
 
-    public abstract class Curve { }
+    public abstract class Curve
+    {
+        public abstract XYZ GetEndPoint(int index);
+    }
 
-    public class Plane { }
+    public class Line : Curve
+    {
+        private readonly XYZ[] _endPoints;
+        private Line(XYZ start, XYZ end) { _endPoints = new[] { start, end }; }
+
+        public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new Line(endpoint1, endpoint2);
+
+        /// <summary>
+        /// The start point for 0, the end point for 1.
+        /// </summary>
+        public override XYZ GetEndPoint(int index)
+        {
+            if (index != 0 && index != 1)
+            {
+                throw new ArgumentOutOfRangeException(nameof(index));
+            }
+            return _endPoints[index];
+        }
+    }
+
+    public class Plane
+    {
+        private Plane(XYZ normal, XYZ origin) { Normal = normal; Origin = origin; }
+        public XYZ Normal { get; }
+        public XYZ Origin { get; }
+
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
+    }
 
     public enum FailureProcessingResult { Continue, ProceedWithCommit, ProceedWithRollBack, WaitForUserInput }
 

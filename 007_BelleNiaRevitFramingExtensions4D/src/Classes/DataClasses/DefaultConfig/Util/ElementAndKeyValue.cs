@@ -2,8 +2,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using BelleNia.ElementExtentions.StorageClasses;
 using BelleNia.Revit.Extentions;
-using BelleNia.GlobalConstants;
-using static BelleNia.GlobalConstants.EnvVarKeys;
 
 namespace BelleNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Util {
     /// <summary>

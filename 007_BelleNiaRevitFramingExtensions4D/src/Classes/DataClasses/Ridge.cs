@@ -1,0 +1,9 @@
+namespace BelleNia.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    /// <summary>
+    /// A ridge of a roof frame.
+    /// </summary>
+    public class Ridge
+    {
+    }
+}

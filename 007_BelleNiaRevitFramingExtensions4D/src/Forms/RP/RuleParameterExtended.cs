@@ -1,0 +1,9 @@
+namespace BelleNia.Revit.FramingExtensions4D.Forms.RP
+{
+    /// <summary>
+    /// One rule parameter of a framing setting.
+    /// </summary>
+    public class RuleParameterExtended
+    {
+    }
+}
