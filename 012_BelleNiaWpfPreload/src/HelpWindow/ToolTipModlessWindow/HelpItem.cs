@@ -1,0 +1,9 @@
+namespace BelleNia.HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// One entry of the modeless tooltip help window.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}
