@@ -26,10 +26,8 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Equal within Revit's tolerance of 1e-9 on each coordinate.
         /// </summary>
-        public bool IsAlmostEqualTo(XYZ other) => IsAlmostEqualTo(other, 1e-9);
-
-        public bool IsAlmostEqualTo(XYZ other, double tolerance) =>
-            Math.Abs(X - other.X) <= tolerance && Math.Abs(Y - other.Y) <= tolerance && Math.Abs(Z - other.Z) <= tolerance;
+        public bool IsAlmostEqualTo(XYZ other) =>
+            Math.Abs(X - other.X) <= 1e-9 && Math.Abs(Y - other.Y) <= 1e-9 && Math.Abs(Z - other.Z) <= 1e-9;
 
         /// <summary>
         /// Prints as Revit does: "(x, y, z)", each with nine decimals.

@@ -16,10 +16,7 @@ namespace Autodesk.Revit.UI
             return TaskDialogResult.Close;
         }
     }
-}
 
-namespace Autodesk.Revit.UI
-{
     public class UIControlledApplication
     {
         public UIControlledApplication(ControlledApplication controlledApplication) { ControlledApplication = controlledApplication; }

@@ -18,17 +18,18 @@ namespace BelleNia.Revit.FramingExtensions4D.Classes.DataClasses.Opening
         /// </summary>
         public void SetSerializedSetting<T>(string key, T value)
         {
-            var text = new StringWriter();
-            new XmlSerializer(typeof(T)).Serialize(text, value);
+            var writer = new StringWriter();
+            new XmlSerializer(typeof(T)).Serialize(writer, value);
+            var serialized = writer.ToString();
 
             var setting = SerializedSettings.Find(s => s.Key == key);
             if (setting == null)
             {
-                SerializedSettings.Add(new KeyValue { Key = key, Value = text.ToString() });
+                SerializedSettings.Add(new KeyValue { Key = key, Value = serialized });
             }
             else
             {
-                setting.Value = text.ToString();
+                setting.Value = serialized;
             }
         }
     }
