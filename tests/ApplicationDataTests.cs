@@ -110,7 +110,7 @@ namespace BelleNia.Tests
         }
 
         [Fact]
-        public void RenameFile_MovesTheFile()
+        public void RenameFile_MovesTheFile_AndKeepsTheTargetWhenItFails()
         {
             File.WriteAllText(GetFileName("old.txt", false), "content");
 
@@ -118,6 +118,30 @@ namespace BelleNia.Tests
 
             Assert.False(File.Exists(InRoaming("Product", "Sub", "old.txt")));
             Assert.Equal("content", File.ReadAllText(InRoaming("Product", "Sub", "new.txt")));
+
+            Assert.ThrowsAny<IOException>(() => RenameFile("old.txt", "new.txt"));
+            Assert.Equal("content", File.ReadAllText(InRoaming("Product", "Sub", "new.txt")));
+        }
+
+        [Fact]
+        public void CopyFile2IsolatedStorage_ReplacesTheCopy_AndKeepsItWhenTheSourceIsMissing()
+        {
+            var source = InRoaming("source.txt");
+            File.WriteAllText(source, "first");
+            File.WriteAllText(GetFileName("copy.txt", false), "old");
+
+            Assert.Equal(InRoaming("Product", "Sub", "copy.txt"), Normalized(CopyFile2IsolatedStorage(source, "copy.txt")));
+            Assert.Equal(string.Empty, CopyFile2IsolatedStorage(InRoaming("missing.txt"), "copy.txt"));
+            Assert.Equal("first", File.ReadAllText(InRoaming("Product", "Sub", "copy.txt")));
+        }
+
+        [Fact]
+        public void GetFileNameInFolder_CreatesTheSubFolderOfTheNameInAnExistingFolder()
+        {
+            var fileName = GetFileNameInFolder(Path.Combine("Walls", "a.xml"), _data.Roaming, FileExistsAction.None);
+
+            File.WriteAllText(fileName, "content");
+            Assert.Equal("content", File.ReadAllText(InRoaming("Walls", "a.xml")));
         }
 
         [Fact]

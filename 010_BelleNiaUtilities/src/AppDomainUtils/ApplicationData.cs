@@ -257,7 +257,7 @@ namespace BelleNia.Utilities.AppDomainUtils
 
 
             var ApplicationDataFolderPath = folder;
-            if (!Directory.Exists(ApplicationDataFolderPath))
+            if (!Directory.Exists(Path.Combine(ApplicationDataFolderPath, Path.GetDirectoryName(FileName) ?? "")))
             {
                 // The folders created here come from the directory part of FileName, appended to
                 // Folder.
@@ -294,7 +294,7 @@ namespace BelleNia.Utilities.AppDomainUtils
                                 var name = Path.GetFileNameWithoutExtension(FileName) + _index +
                                                     Path.GetExtension(FileName);
                                 newFileName =
-                                    Path.Combine(ApplicationDataFolderPath, name);
+                                    Path.Combine(ApplicationDataFolderPath, Path.GetDirectoryName(FileName) ?? "", name);
                                 _index++;
                             } while (File.Exists(newFileName));
                         }
@@ -308,7 +308,7 @@ namespace BelleNia.Utilities.AppDomainUtils
                                 var name = Path.GetFileNameWithoutExtension(FileName) + _index +
                                                     Path.GetExtension(FileName);
                                 newFileName =
-                                    Path.Combine(ApplicationDataFolderPath, name);
+                                    Path.Combine(ApplicationDataFolderPath, Path.GetDirectoryName(FileName) ?? "", name);
                                 _index++;
                             } while (File.Exists(newFileName));
                         }
@@ -716,22 +716,21 @@ namespace BelleNia.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Copies to the new name and then deletes the old file. Any failure is swallowed, which
-        /// can leave both files or neither.
+        /// Copies over the new name and then deletes the old file. A failure reaches the caller;
+        /// a failed copy leaves the new name as it was, a failed delete leaves both files.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 var oldFilePath = GetFileName(pathOld, false);
-                var newFilePath = GetFileName(pathNew, true);
-                File.Copy(oldFilePath, newFilePath);
+                var newFilePath = GetFileName(pathNew, false);
+                File.Copy(oldFilePath, newFilePath, true);
                 File.Delete(oldFilePath);
             }
             catch (Exception)
             {
-
-
+                throw;
             }
 
         }
@@ -807,10 +806,10 @@ namespace BelleNia.Utilities.AppDomainUtils
 
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string destinationFile = GetFileName(destinationFileName, true);
+            string destinationFile = GetFileName(destinationFileName, false);
             try
             {
-                File.Copy(sourceFullFileName, destinationFile);
+                File.Copy(sourceFullFileName, destinationFile, true);
                 return destinationFile;
             }
             catch
