@@ -76,8 +76,8 @@ namespace BelleNia.CutOpening.UI.Views
 
         public void CloseView(bool b)
         {
-            ((ViewModelBase)DataContext).Close -= CloseView;
-
+            // ViewClosing unsubscribes once the close goes through, so a refused close keeps
+            // later close requests working.
             Close();
         }
 

@@ -53,7 +53,7 @@ namespace BelleNia.CutOpening.UI.Views.InterferenceCategories
         {
             // Setting DialogResult also closes a window opened with ShowDialog.
             DialogResult = b;
-            (DataContext as ViewModelBase).Close -= CloseView;
+            // ViewClosing unsubscribes once the close goes through.
             Close();
         }
     }
