@@ -64,7 +64,7 @@ namespace BelleNia.Revit.FramingExtensions4D.Forms
 
         TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
             "pack://application:,,,/BelleNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming",
-            "pack://application:,,,/BelleNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "OpeningFrame");
 
         public TreeNodeInfoVM DoorFraming
         {

@@ -9,9 +9,9 @@ namespace BelleNia.Revit.FramingExtensions4D.Classes.WorkShop
     public class ViewConfigItem
     {
         /// <summary>
-        /// Returns false only when the name read back differs from prefix plus name, so with
-        /// retries on, an accepted numbered variant still gives false. A null view or a blank
-        /// combined name gives true with nothing changed.
+        /// Returns false when the name read back differs from prefix plus name, so with retries
+        /// on, an accepted numbered variant still gives false, and when setting or reading the
+        /// name throws. A null view or a blank combined name gives true with nothing changed.
         /// </summary>
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -28,7 +28,7 @@ namespace BelleNia.Revit.FramingExtensions4D.Classes.WorkShop
                         // example, "Section 12" becomes "Section ", and the variants are "Section
                         // 1", "Section 2", and so on.
                         string nameRevisedRoot = nameRevised;  // should discard all teminal digits
-                        while (char.IsDigit(nameRevisedRoot[nameRevisedRoot.Length - 1]))
+                        while (nameRevisedRoot.Length > 0 && char.IsDigit(nameRevisedRoot[nameRevisedRoot.Length - 1]))
                         {
                             nameRevisedRoot = nameRevisedRoot.Substring(0, nameRevisedRoot.Length - 1);  // knock off a digit
                         }
@@ -48,7 +48,7 @@ namespace BelleNia.Revit.FramingExtensions4D.Classes.WorkShop
                                 {
                                     // Adds a single space between root and number, so "Plan" gives
                                     // "Plan 1", not "Plan1".
-                                    if (nameRevisedRoot[nameRevisedRoot.Length - 1] != ' ')
+                                    if (nameRevisedRoot.Length > 0 && nameRevisedRoot[nameRevisedRoot.Length - 1] != ' ')
                                         nameRevisedRoot += " ";
                                     nameRevised = nameRevisedRoot + i;
                                     continue;  // done here let's let loop iterate again with new name root
@@ -76,7 +76,12 @@ namespace BelleNia.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                if (addErrorsToLog)
+                    AssemblyErrorLoger.Log(ReportItemType.ViewCreationException, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                return false;
+            }
             return true;
         }
     }

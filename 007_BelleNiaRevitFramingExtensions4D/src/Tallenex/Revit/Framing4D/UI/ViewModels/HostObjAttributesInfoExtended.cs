@@ -1,5 +1,6 @@
 using Autodesk.Revit.DB;
 using BelleNia.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using System.Windows.Interop;
@@ -54,15 +55,26 @@ namespace Tallenex.Revit.Framing4D.UI.ViewModels
             this.FrameHostType = frameHostType;
             // GetPreviewImage can return null, for example when the type has no preview. In that
             // case PreviewImage stays null.
-            var systemDrawingBitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256)); ;
+            using (var systemDrawingBitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256)))
             if (systemDrawingBitmap != null)
             {
                 // Asks the type for a 256x256 preview, then scales it down to a 32x32 bitmap for
-                // the list display.
-                this.PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(systemDrawingBitmap.GetHbitmap(),
-                    System.IntPtr.Zero, Int32Rect.Empty,
-                    BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                // the list display. The GDI bitmap is freed once the copy is made.
+                var hBitmap = systemDrawingBitmap.GetHbitmap();
+                try
+                {
+                    this.PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(hBitmap,
+                        System.IntPtr.Zero, Int32Rect.Empty,
+                        BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
             }
         }
+
+        [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
     }
 }
