@@ -1,7 +1,6 @@
 using BelleNia.CommonControls.UI.TreeConfiguration.Classes;
 using BelleNia.CutOpening.Mui;
 using BelleNia.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM;
-using BelleNia.CutOpening.Structural.MepOpenings.MepOpeningsConfig;
 using System.Text;
 using System.Windows;
 
