@@ -1083,7 +1083,7 @@ namespace BelleNia.Licensing
                 // Licensing failures are shown as one fixed, user-facing message instead of an
                 // error report. The user then sees an exclamation dialog and the exception goes no
                 // further.
-                MessageBoxUtilities.ShowMessage1(
+                MessageBoxUtilities.ShowMessage(
                     "You don't have a license for this feature. Please check your Licensing Status.",
                     MessageBoxIcon.Exclamation, true, false);
             }
@@ -1115,7 +1115,7 @@ namespace BelleNia.Licensing
             }
             catch (Exception ex) when (ex is NotLicensedException || ex is LicenseProxyException)
             {
-                MessageBoxUtilities.ShowMessage1(
+                MessageBoxUtilities.ShowMessage(
                     "You don't have a license for this feature. Please check your Licensing Status.",
                     MessageBoxIcon.Exclamation, true, false);
             }
@@ -1152,7 +1152,7 @@ namespace BelleNia.Licensing
             }
             catch (Exception ex) when (ex is NotLicensedException || ex is LicenseProxyException)
             {
-                MessageBoxUtilities.ShowMessage1(
+                MessageBoxUtilities.ShowMessage(
                     "You don't have a license for this feature. Please check your Licensing Status.",
                     MessageBoxIcon.Exclamation, true, false);
             }

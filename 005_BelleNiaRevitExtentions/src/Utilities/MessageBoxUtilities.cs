@@ -9,7 +9,7 @@ namespace BelleNia.Revit.Extentions.Utilities
         /// Shows the message under the component's display name, in front of other windows when
         /// topMost, with an OK button, and a Cancel button too when withCancel.
         /// </summary>
-        public static DialogResult ShowMessage1(string message, MessageBoxIcon icon, bool topMost, bool withCancel)
+        public static DialogResult ShowMessage(string message, MessageBoxIcon icon, bool topMost, bool withCancel)
         {
             return MessageBox.Show(message, ConfigAppDomain.GetComponentDisplayName(),
                 withCancel ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK, icon, MessageBoxDefaultButton.Button1,
