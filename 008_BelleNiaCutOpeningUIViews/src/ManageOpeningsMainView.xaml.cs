@@ -74,7 +74,7 @@ namespace BelleNia.CutOpening.UI.Views
             viewModel.Close -= CloseView;
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
             // ViewClosing unsubscribes once the close goes through, so a refused close keeps
             // later close requests working.

@@ -49,10 +49,10 @@ namespace BelleNia.CutOpening.UI.Views.InterferenceCategories
             vm.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
             // Setting DialogResult also closes a window opened with ShowDialog.
-            DialogResult = b;
+            DialogResult = result;
             // ViewClosing unsubscribes once the close goes through.
             Close();
         }
