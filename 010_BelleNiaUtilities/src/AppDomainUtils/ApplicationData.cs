@@ -42,7 +42,7 @@ namespace BelleNia.Utilities.AppDomainUtils
                 Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
             var defaultProduct = Properties.Resources.ApplicationData_ProductA24;
-            var defaultSubproduct = BelleNia.Utilities.Properties.Resources.ApplicationData_SubProductA24;
+            var defaultSubproduct = Properties.Resources.ApplicationData_SubProductA24;
 
             // Session values stored in the AppDomain take precedence over the resource defaults.
             var product = ConfigAppDomain.GetValue("ApplicationData_ProductA24", defaultProduct);
@@ -82,17 +82,17 @@ namespace BelleNia.Utilities.AppDomainUtils
 
             var folder = Path.Combine(product, subproduct);
 
-            var pathrToReturn = Path.Combine(ApplicationDataFolderPathRoaming, folder);
+            var pathToReturn = Path.Combine(ApplicationDataFolderPathRoaming, folder);
 
             if (createIfNotExist)
             {
-                if (!InputOutputUtilities.DirectoryExists(pathrToReturn))
+                if (!InputOutputUtilities.DirectoryExists(pathToReturn))
                 {
-                    InputOutputUtilities.CreateDirectory(pathrToReturn);
+                    InputOutputUtilities.CreateDirectory(pathToReturn);
                 }
             }
 
-            return pathrToReturn;
+            return pathToReturn;
         }
 
         /// <summary>
@@ -152,14 +152,14 @@ namespace BelleNia.Utilities.AppDomainUtils
             if (!Directory.Exists(ApplicationDataFolderPath))
             {
                 // Creates the path one segment at a time, starting from the roaming root.
-                var fModelFolder = folder.Split('\\');
-                string CurParh = ApplicationDataFolderPathRoaming;
-                foreach (var s in fModelFolder)
+                var folderNames = folder.Split('\\');
+                string currentPath = ApplicationDataFolderPathRoaming;
+                foreach (var s in folderNames)
                 {
-                    CurParh = Path.Combine(CurParh, s);
-                    if (!Directory.Exists(CurParh))
+                    currentPath = Path.Combine(currentPath, s);
+                    if (!Directory.Exists(currentPath))
                     {
-                        Directory.CreateDirectory(CurParh);
+                        Directory.CreateDirectory(currentPath);
                     }
                 }
             }
@@ -222,21 +222,20 @@ namespace BelleNia.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
         {
-            var folder = Folder;
-            var MyDocumentsFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            var LocalApplicationDataFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 
 
-            var ApplicationDataFolderPath = Path.Combine(MyDocumentsFolderPath, folder);
+            var ApplicationDataFolderPath = Path.Combine(LocalApplicationDataFolderPath, Folder);
             if (!Directory.Exists(ApplicationDataFolderPath))
             {
-                var fModelFolder = folder.Split('\\');
-                string CurParh = MyDocumentsFolderPath;
-                for (int i = 0; i <= fModelFolder.Length - 1; i++)
+                var folderNames = Folder.Split('\\');
+                string currentPath = LocalApplicationDataFolderPath;
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    CurParh += '\\' + fModelFolder[i];
-                    if (!Directory.Exists(CurParh))
+                    currentPath += '\\' + folderNames[i];
+                    if (!Directory.Exists(currentPath))
                     {
-                        Directory.CreateDirectory(CurParh);
+                        Directory.CreateDirectory(currentPath);
                     }
                 }
             }
@@ -253,22 +252,19 @@ namespace BelleNia.Utilities.AppDomainUtils
 
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            var folder = Folder;
-
-
-            var ApplicationDataFolderPath = folder;
+            var ApplicationDataFolderPath = Folder;
             if (!Directory.Exists(Path.Combine(ApplicationDataFolderPath, Path.GetDirectoryName(FileName) ?? "")))
             {
                 // The folders created here come from the directory part of FileName, appended to
                 // Folder.
-                var fModelFolder = (Path.GetDirectoryName(FileName) ?? "").Split('\\');
-                string CurParh = Folder;
-                for (int i = 0; i <= fModelFolder.Length - 1; i++)
+                var folderNames = (Path.GetDirectoryName(FileName) ?? "").Split('\\');
+                string currentPath = Folder;
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    CurParh += '\\' + fModelFolder[i];
-                    if (!Directory.Exists(CurParh))
+                    currentPath += '\\' + folderNames[i];
+                    if (!Directory.Exists(currentPath))
                     {
-                        Directory.CreateDirectory(CurParh);
+                        Directory.CreateDirectory(currentPath);
                     }
                 }
             }
@@ -338,14 +334,14 @@ namespace BelleNia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(folderPath))
             {
-                var fModelFolder = FolderName.Split('\\');
-                string CurParh = Folder;
-                for (int i = 0; i <= fModelFolder.Length - 1; i++)
+                var folderNames = FolderName.Split('\\');
+                string currentPath = Folder;
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    CurParh += '\\' + fModelFolder[i];
-                    if (!Directory.Exists(CurParh))
+                    currentPath += '\\' + folderNames[i];
+                    if (!Directory.Exists(currentPath))
                     {
-                        Directory.CreateDirectory(CurParh);
+                        Directory.CreateDirectory(currentPath);
                     }
                 }
             }
@@ -370,14 +366,14 @@ namespace BelleNia.Utilities.AppDomainUtils
             var ApplicationDataFolderPath = Path.Combine(ApplicationDataFolderPathRoaming, product);
             if (!Directory.Exists(ApplicationDataFolderPath))
             {
-                var fModelFolder = product.Split('\\');
-                string CurParh = ApplicationDataFolderPathRoaming;
-                for (int i = 0; i <= fModelFolder.Length - 1; i++)
+                var folderNames = product.Split('\\');
+                string currentPath = ApplicationDataFolderPathRoaming;
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    CurParh += '\\' + fModelFolder[i];
-                    if (!Directory.Exists(CurParh))
+                    currentPath += '\\' + folderNames[i];
+                    if (!Directory.Exists(currentPath))
                     {
-                        Directory.CreateDirectory(CurParh);
+                        Directory.CreateDirectory(currentPath);
                     }
                 }
             }
@@ -436,8 +432,8 @@ namespace BelleNia.Utilities.AppDomainUtils
         public static void SerializeXml(Object oSerializationObject, string sFileName)
         {
             // Overwrites the target, because the bool overload maps true to Delete.
-            string filaName = GetFileName(sFileName, true);
-            Serializer.SerializeXml(oSerializationObject, filaName);
+            string fileName = GetFileName(sFileName, true);
+            Serializer.SerializeXml(oSerializationObject, fileName);
         }
 
         // ==========================================================================================
@@ -452,14 +448,14 @@ namespace BelleNia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(ApplicationDataFolderPath))
             {
-                var fModelFolder = folder.Split('\\');
-                string CurParh = ApplicationDataFolderPathRoaming;
-                for (int i = 0; i <= fModelFolder.Length - 1; i++)
+                var folderNames = folder.Split('\\');
+                string currentPath = ApplicationDataFolderPathRoaming;
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    CurParh += '\\' + fModelFolder[i];
-                    if (!Directory.Exists(CurParh))
+                    currentPath += '\\' + folderNames[i];
+                    if (!Directory.Exists(currentPath))
                     {
-                        Directory.CreateDirectory(CurParh);
+                        Directory.CreateDirectory(currentPath);
                     }
                 }
             }
@@ -578,11 +574,11 @@ namespace BelleNia.Utilities.AppDomainUtils
         /// </summary>
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
-            var path_Local_Roaming2 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var ApplicationDataFolderPathRoaming = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             // This uses the resource names only, ignoring any session overrides.
             var folder = Path.Combine(Properties.Resources.ApplicationData_ProductA24,
                                 Properties.Resources.ApplicationData_SubProductA24);
-            var folderFULLPath = Path.Combine(path_Local_Roaming2, folder);
+            var folderFULLPath = Path.Combine(ApplicationDataFolderPathRoaming, folder);
             var newFileName = folderFULLPath + "\\" + "test_Permissions.txt";
             if (Directory.Exists(folderFULLPath))
             {
@@ -609,7 +605,7 @@ namespace BelleNia.Utilities.AppDomainUtils
             }
             else
             {
-                newFileName = path_Local_Roaming2 + "\\" + "test_Permissions.txt";
+                newFileName = ApplicationDataFolderPathRoaming + "\\" + "test_Permissions.txt";
                 try
                 {
                     using (FileStream fs = new FileStream(newFileName, FileMode.Create))
@@ -755,7 +751,7 @@ namespace BelleNia.Utilities.AppDomainUtils
             {
                 try
                 {
-                    var tempPath = BelleNia.Utilities.FileUtils.FileNameUtils.GetFileTempName(fullPath);
+                    var tempPath = FileUtils.FileNameUtils.GetFileTempName(fullPath);
                     var LastWriteTime = FileUtils.FileInfoUtils.GetLastWriteTime(fullPath);
                     var CreationTime = FileUtils.FileInfoUtils.GetCreationTime(fullPath);
 

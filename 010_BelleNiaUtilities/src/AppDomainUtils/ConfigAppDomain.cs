@@ -19,7 +19,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
             // Reads a different key from the one that SetComponentLibaryPath writes.
-            return GetValue("PelreLiaRevitBidExtentionsA24.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsA24.LibraryPathFull", "");
         }
 
         // ==========================================================================================
@@ -41,7 +41,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         // ==========================================================================================
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsA24.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsA24.LibraryPath", "");
         }
 
         // ==========================================================================================
@@ -65,7 +65,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("BelleNia.Domain.LibraryPath", "").ToString();
+                return GetValue("BelleNia.Domain.LibraryPath", "");
             }
             catch
             {
@@ -78,7 +78,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -228,7 +228,7 @@ namespace BelleNia.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsA24.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsA24.ComponentDisplayName", "");
         }
 
 
@@ -246,7 +246,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         // ==========================================================================================
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsA24.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsA24.ActiveFunction", "");
         }
 
         // ==========================================================================================
@@ -255,7 +255,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         public static string GetComponentName()
         {
             // The name falls back to "tools4revit" when it is unset.
-            return GetValue("PelreLiaRevitBidExtentionsA24.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsA24.ComponentName", "tools4revit");
         }
 
         // ==========================================================================================
@@ -271,7 +271,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         // ==========================================================================================
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsA24.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsA24.DisplayVersion", "");
         }
 
         // ==========================================================================================
@@ -287,7 +287,7 @@ namespace BelleNia.Utilities.AppDomainUtils
         // ==========================================================================================
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsA24.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsA24.ProgramDataForlder", "");
         }
 
 
