@@ -867,7 +867,7 @@ namespace BelleNia.Utilities.AppDomainUtils
             try
             {
                 var libraryPathList = application.ControlledApplication.GetLibraryPaths();
-                var key2 = "T4B " + displayName;
+                var prefixedName = "T4B " + displayName;
                 bool changed = false;
                 if (libraryPathList.ContainsKey(displayName))
                 {
@@ -875,16 +875,16 @@ namespace BelleNia.Utilities.AppDomainUtils
                     changed = true;
                 }
 
-                if (libraryPathList.ContainsKey(key2))
+                if (libraryPathList.ContainsKey(prefixedName))
                 {
-                    libraryPathList.Remove(key2);
+                    libraryPathList.Remove(prefixedName);
                     changed = true;
                 }
 
-                key2 = "T4R " + displayName;
-                if (libraryPathList.ContainsKey(key2))
+                prefixedName = "T4R " + displayName;
+                if (libraryPathList.ContainsKey(prefixedName))
                 {
-                    libraryPathList.Remove(key2);
+                    libraryPathList.Remove(prefixedName);
                     changed = true;
                 }
 
