@@ -30,7 +30,7 @@ namespace BelleNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
             Depth = commonTypeInfo.Depth;
         }
 
-        public OriginalTypeInfoNotFoundInCurrentProject(OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public OriginalTypeInfoNotFoundInCurrentProject(SerializedType commonTypeInfo)
         {
             TypeName = commonTypeInfo.TypeName;
             TypeFamilyName = commonTypeInfo.TypeFamilyName;
@@ -60,11 +60,9 @@ namespace BelleNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
                                           commonTypeInfo.TypeUID == TypeUID;
         }
 
-        public bool IsEqaulTo(OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public bool IsEqaulTo(SerializedType commonTypeInfo)
         {
-            // The cast to object makes this a reference null check, so any == overload on
-            // SerializedType is not used.
-            return (object)commonTypeInfo != null && commonTypeInfo.TypeName == TypeName
+            return commonTypeInfo != null && commonTypeInfo.TypeName == TypeName
                                           && commonTypeInfo.TypeFamilyName == TypeFamilyName &&
                                           commonTypeInfo.TypeUID == TypeUID;
         }
