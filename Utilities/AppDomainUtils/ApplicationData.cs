@@ -252,8 +252,7 @@ namespace BelleNia.Utilities.AppDomainUtils
 
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            var ApplicationDataFolderPath = Folder;
-            if (!Directory.Exists(Path.Combine(ApplicationDataFolderPath, Path.GetDirectoryName(FileName) ?? "")))
+            if (!Directory.Exists(Path.Combine(Folder, Path.GetDirectoryName(FileName) ?? "")))
             {
                 // The folders created here come from the directory part of FileName, appended to
                 // Folder.
@@ -269,7 +268,7 @@ namespace BelleNia.Utilities.AppDomainUtils
                 }
             }
 
-            var newFileName = ApplicationDataFolderPath + "\\" + FileName;
+            var newFileName = Folder + "\\" + FileName;
             if (File.Exists(newFileName))
             {
                 switch (fileExistsAction)
@@ -290,7 +289,7 @@ namespace BelleNia.Utilities.AppDomainUtils
                                 var name = Path.GetFileNameWithoutExtension(FileName) + _index +
                                                     Path.GetExtension(FileName);
                                 newFileName =
-                                    Path.Combine(ApplicationDataFolderPath, Path.GetDirectoryName(FileName) ?? "", name);
+                                    Path.Combine(Folder, Path.GetDirectoryName(FileName) ?? "", name);
                                 _index++;
                             } while (File.Exists(newFileName));
                         }
@@ -304,7 +303,7 @@ namespace BelleNia.Utilities.AppDomainUtils
                                 var name = Path.GetFileNameWithoutExtension(FileName) + _index +
                                                     Path.GetExtension(FileName);
                                 newFileName =
-                                    Path.Combine(ApplicationDataFolderPath, Path.GetDirectoryName(FileName) ?? "", name);
+                                    Path.Combine(Folder, Path.GetDirectoryName(FileName) ?? "", name);
                                 _index++;
                             } while (File.Exists(newFileName));
                         }
